@@ -40,10 +40,12 @@ public class ProgramTests
     }
 
     [Fact]
-    public void OddDigitCountThrowsAndWritesNoFile()
+    public void BadDigitsThrowAndWriteNoFile()
     {
         string folder = NewFolder();
         Assert.Throws<ArgumentOutOfRangeException>(() => RunMain(folder, "0aF"));
+        Assert.Throws<FormatException>(() => RunMain(folder, "0a1x"));
+        Assert.Throws<FormatException>(() => RunMain(folder, "0ax1"));
         Assert.False(File.Exists(Path.Combine(folder, "MOD.obj")));
     }
 }

@@ -102,6 +102,9 @@ namespace _1
                         new_int_1 = 102;
                         new_int_1 -= 0x00_57;
                         break;
+                    default:
+                        // Any other character is no hex digit, so no file is written.
+                        throw new FormatException("Not a hex digit: " + mid1);
                 }
 
                 // Moves the first digit into the high nibble, so 0xa becomes 0xa0.
@@ -173,6 +176,8 @@ namespace _1
                         new_int_2 = 102;
                         new_int_2 -= 0x00_57;
                         break;
+                    default:
+                        throw new FormatException("Not a hex digit: " + mid2);
                 }
 
                 // The sum is at most 0xf0 + 0x0f = 255, so it fits a byte. For "3F", 3 << 4 = 48
