@@ -12,177 +12,177 @@ namespace _1
         /// </summary>
         static void Main(string[] args)
         {
-            string sort;
-            string byte_;
-            string mid1;
-            string mid2;
-            int new_int_1 = 0;
-            int new_int_2 = 0;
+            string hex;
+            string pair;
+            string highDigit;
+            string lowDigit;
+            int high = 0;
+            int low = 0;
             int j = 0;
             // With no argument this throws IndexOutOfRangeException before any file is created.
-            sort = args[0];
+            hex = args[0];
             // Two characters make one byte. With an odd length the last Substring(i, 2) throws, so
             // no file is written.
-            byte[] bytes = new byte[sort.Length / 2];
+            byte[] bytes = new byte[hex.Length / 2];
 
-            for (int i = 0; i < sort.Length; i += 2)
+            for (int i = 0; i < hex.Length; i += 2)
             {
 
                 // Lowering the case lets "A" to "F" match the lower-case cases below.
-                byte_ = sort.Substring(i, 2).ToLower();
-                mid1 = byte_.Substring(0, 1);
-                mid2 = byte_.Substring(1);
+                pair = hex.Substring(i, 2).ToLower();
+                highDigit = pair.Substring(0, 1);
+                lowDigit = pair.Substring(1);
 
-                switch (mid1)
+                switch (highDigit)
                 {
                     case "0":
-                        new_int_1 = 48;
+                        high = 48;
                         // The code for '0' is 48 (0x30), so subtracting 0x30 maps '0' to '9' onto
                         // 0 to 9.
-                        new_int_1 -= 0x00_30;
+                        high -= 0x00_30;
                         break;
                     case "1":
-                        new_int_1 = 49;
-                        new_int_1 -= 0x00_30;
+                        high = 49;
+                        high -= 0x00_30;
                         break;
                     case "2":
-                        new_int_1 = 50;
-                        new_int_1 -= 0x00_30;
+                        high = 50;
+                        high -= 0x00_30;
                         break;
                     case "3":
-                        new_int_1 = 51;
-                        new_int_1 -= 0x00_30;
+                        high = 51;
+                        high -= 0x00_30;
                         break;
                     case "4":
-                        new_int_1 = 52;
-                        new_int_1 -= 0x00_30;
+                        high = 52;
+                        high -= 0x00_30;
                         break;
                     case "5":
-                        new_int_1 = 53;
-                        new_int_1 -= 0x00_30;
+                        high = 53;
+                        high -= 0x00_30;
                         break;
                     case "6":
-                        new_int_1 = 54;
-                        new_int_1 -= 0x00_30;
+                        high = 54;
+                        high -= 0x00_30;
                         break;
                     case "7":
-                        new_int_1 = 55;
-                        new_int_1 -= 0x00_30;
+                        high = 55;
+                        high -= 0x00_30;
                         break;
                     case "8":
-                        new_int_1 = 56;
-                        new_int_1 -= 0x00_30;
+                        high = 56;
+                        high -= 0x00_30;
                         break;
                     case "9":
-                        new_int_1 = 57;
-                        new_int_1 -= 0x00_30;
+                        high = 57;
+                        high -= 0x00_30;
                         break;
                     case "a":
-                        new_int_1 = 97;
+                        high = 97;
                         // The code for 'a' is 97 and 0x57 is 87, so 'a' to 'f' map onto 10 to 15.
-                        new_int_1 -= 0x00_57;
+                        high -= 0x00_57;
                         break;
                     case "b":
-                        new_int_1 = 98;
-                        new_int_1 -= 0x00_57;
+                        high = 98;
+                        high -= 0x00_57;
                         break;
                     case "c":
-                        new_int_1 = 99;
-                        new_int_1 -= 0x00_57;
+                        high = 99;
+                        high -= 0x00_57;
                         break;
                     case "d":
-                        new_int_1 = 100;
-                        new_int_1 -= 0x00_57;
+                        high = 100;
+                        high -= 0x00_57;
                         break;
                     case "e":
-                        new_int_1 = 101;
-                        new_int_1 -= 0x00_57;
+                        high = 101;
+                        high -= 0x00_57;
                         break;
                     case "f":
-                        new_int_1 = 102;
-                        new_int_1 -= 0x00_57;
+                        high = 102;
+                        high -= 0x00_57;
                         break;
                     default:
                         // Any other character is no hex digit, so no file is written.
-                        throw new FormatException("Not a hex digit: " + mid1);
+                        throw new FormatException("Not a hex digit: " + highDigit);
                 }
 
                 // Moves the first digit into the high nibble, so 0xa becomes 0xa0.
-                new_int_1 <<= 0x04;
+                high <<= 0x04;
 
-                switch (mid2)
+                switch (lowDigit)
                 {
                     case "0":
-                        new_int_2 = 48;
-                        new_int_2 -= 0x00_30;
+                        low = 48;
+                        low -= 0x00_30;
                         break;
                     case "1":
-                        new_int_2 = 49;
-                        new_int_2 -= 0x00_30;
+                        low = 49;
+                        low -= 0x00_30;
                         break;
                     case "2":
-                        new_int_2 = 50;
-                        new_int_2 -= 0x00_30;
+                        low = 50;
+                        low -= 0x00_30;
                         break;
                     case "3":
-                        new_int_2 = 51;
-                        new_int_2 -= 0x00_30;
+                        low = 51;
+                        low -= 0x00_30;
                         break;
                     case "4":
-                        new_int_2 = 52;
-                        new_int_2 -= 0x00_30;
+                        low = 52;
+                        low -= 0x00_30;
                         break;
                     case "5":
-                        new_int_2 = 53;
-                        new_int_2 -= 0x00_30;
+                        low = 53;
+                        low -= 0x00_30;
                         break;
                     case "6":
-                        new_int_2 = 54;
-                        new_int_2 -= 0x00_30;
+                        low = 54;
+                        low -= 0x00_30;
                         break;
                     case "7":
-                        new_int_2 = 55;
-                        new_int_2 -= 0x00_30;
+                        low = 55;
+                        low -= 0x00_30;
                         break;
                     case "8":
-                        new_int_2 = 56;
-                        new_int_2 -= 0x00_30;
+                        low = 56;
+                        low -= 0x00_30;
                         break;
                     case "9":
-                        new_int_2 = 57;
-                        new_int_2 -= 0x00_30;
+                        low = 57;
+                        low -= 0x00_30;
                         break;
                     case "a":
-                        new_int_2 = 97;
-                        new_int_2 -= 0x00_57;
+                        low = 97;
+                        low -= 0x00_57;
                         break;
                     case "b":
-                        new_int_2 = 98;
-                        new_int_2 -= 0x00_57;
+                        low = 98;
+                        low -= 0x00_57;
                         break;
                     case "c":
-                        new_int_2 = 99;
-                        new_int_2 -= 0x00_57;
+                        low = 99;
+                        low -= 0x00_57;
                         break;
                     case "d":
-                        new_int_2 = 100;
-                        new_int_2 -= 0x00_57;
+                        low = 100;
+                        low -= 0x00_57;
                         break;
                     case "e":
-                        new_int_2 = 101;
-                        new_int_2 -= 0x00_57;
+                        low = 101;
+                        low -= 0x00_57;
                         break;
                     case "f":
-                        new_int_2 = 102;
-                        new_int_2 -= 0x00_57;
+                        low = 102;
+                        low -= 0x00_57;
                         break;
                     default:
-                        throw new FormatException("Not a hex digit: " + mid2);
+                        throw new FormatException("Not a hex digit: " + lowDigit);
                 }
 
                 // The sum is at most 0xf0 + 0x0f = 255, so it fits a byte. For "3F", 3 << 4 = 48
                 // and 48 + 15 = 63 (0x3F).
-                bytes[j] = Convert.ToByte(new_int_1 + new_int_2);
+                bytes[j] = Convert.ToByte(high + low);
                 j++;
             }
             // FileMode.Create truncates any existing MOD.obj, and an empty argument leaves an
