@@ -39,68 +39,68 @@ namespace _1
                         high = 48;
                         // The code for '0' is 48 (0x30), so subtracting 0x30 maps '0' to '9' onto
                         // 0 to 9.
-                        high -= 0x00_30;
+                        high -= 0x30;
                         break;
                     case "1":
                         high = 49;
-                        high -= 0x00_30;
+                        high -= 0x30;
                         break;
                     case "2":
                         high = 50;
-                        high -= 0x00_30;
+                        high -= 0x30;
                         break;
                     case "3":
                         high = 51;
-                        high -= 0x00_30;
+                        high -= 0x30;
                         break;
                     case "4":
                         high = 52;
-                        high -= 0x00_30;
+                        high -= 0x30;
                         break;
                     case "5":
                         high = 53;
-                        high -= 0x00_30;
+                        high -= 0x30;
                         break;
                     case "6":
                         high = 54;
-                        high -= 0x00_30;
+                        high -= 0x30;
                         break;
                     case "7":
                         high = 55;
-                        high -= 0x00_30;
+                        high -= 0x30;
                         break;
                     case "8":
                         high = 56;
-                        high -= 0x00_30;
+                        high -= 0x30;
                         break;
                     case "9":
                         high = 57;
-                        high -= 0x00_30;
+                        high -= 0x30;
                         break;
                     case "a":
                         high = 97;
                         // The code for 'a' is 97 and 0x57 is 87, so 'a' to 'f' map onto 10 to 15.
-                        high -= 0x00_57;
+                        high -= 0x57;
                         break;
                     case "b":
                         high = 98;
-                        high -= 0x00_57;
+                        high -= 0x57;
                         break;
                     case "c":
                         high = 99;
-                        high -= 0x00_57;
+                        high -= 0x57;
                         break;
                     case "d":
                         high = 100;
-                        high -= 0x00_57;
+                        high -= 0x57;
                         break;
                     case "e":
                         high = 101;
-                        high -= 0x00_57;
+                        high -= 0x57;
                         break;
                     case "f":
                         high = 102;
-                        high -= 0x00_57;
+                        high -= 0x57;
                         break;
                     default:
                         // Any other character is no hex digit, so no file is written.
@@ -114,67 +114,67 @@ namespace _1
                 {
                     case "0":
                         low = 48;
-                        low -= 0x00_30;
+                        low -= 0x30;
                         break;
                     case "1":
                         low = 49;
-                        low -= 0x00_30;
+                        low -= 0x30;
                         break;
                     case "2":
                         low = 50;
-                        low -= 0x00_30;
+                        low -= 0x30;
                         break;
                     case "3":
                         low = 51;
-                        low -= 0x00_30;
+                        low -= 0x30;
                         break;
                     case "4":
                         low = 52;
-                        low -= 0x00_30;
+                        low -= 0x30;
                         break;
                     case "5":
                         low = 53;
-                        low -= 0x00_30;
+                        low -= 0x30;
                         break;
                     case "6":
                         low = 54;
-                        low -= 0x00_30;
+                        low -= 0x30;
                         break;
                     case "7":
                         low = 55;
-                        low -= 0x00_30;
+                        low -= 0x30;
                         break;
                     case "8":
                         low = 56;
-                        low -= 0x00_30;
+                        low -= 0x30;
                         break;
                     case "9":
                         low = 57;
-                        low -= 0x00_30;
+                        low -= 0x30;
                         break;
                     case "a":
                         low = 97;
-                        low -= 0x00_57;
+                        low -= 0x57;
                         break;
                     case "b":
                         low = 98;
-                        low -= 0x00_57;
+                        low -= 0x57;
                         break;
                     case "c":
                         low = 99;
-                        low -= 0x00_57;
+                        low -= 0x57;
                         break;
                     case "d":
                         low = 100;
-                        low -= 0x00_57;
+                        low -= 0x57;
                         break;
                     case "e":
                         low = 101;
-                        low -= 0x00_57;
+                        low -= 0x57;
                         break;
                     case "f":
                         low = 102;
-                        low -= 0x00_57;
+                        low -= 0x57;
                         break;
                     default:
                         throw new FormatException("Not a hex digit: " + lowDigit);
